@@ -1765,7 +1765,7 @@ namespace app_2253_demo_csharp
             // Each 4-byte group U,Y0,V,Y1 yields two pixels that share one chroma pair, written as
             // 6 output bytes in R,G,B order. A 640-wide row is 320 groups: 1280 bytes in, 1920
             // bytes out.
-            for (i = 0; i < height-1; i++)
+            for (i = 0; i < height; i++)
             {
                 for (j = 0; j < width * 2 - 1; j += 4)
                 {
