@@ -25,6 +25,7 @@ namespace app_2253_demo_csharp
             this.grpVideoOutput = new System.Windows.Forms.GroupBox();
             this.chkVidOutPassthru = new System.Windows.Forms.CheckBox();
             this.chkVidOutOverlay = new System.Windows.Forms.CheckBox();
+            this.btnOsdBmp = new System.Windows.Forms.Button();
             this.grpDecode = new System.Windows.Forms.GroupBox();
             this.Control = new System.Windows.Forms.GroupBox();
             this.tbDecodeFilename = new System.Windows.Forms.TextBox();
@@ -253,6 +254,7 @@ namespace app_2253_demo_csharp
             // 
             this.grpVideoOutput.Controls.Add(this.chkVidOutPassthru);
             this.grpVideoOutput.Controls.Add(this.chkVidOutOverlay);
+            this.grpVideoOutput.Controls.Add(this.btnOsdBmp);
             this.grpVideoOutput.Location = new System.Drawing.Point(398, 96);
             this.grpVideoOutput.Name = "grpVideoOutput";
             this.grpVideoOutput.Size = new System.Drawing.Size(115, 96);
@@ -284,6 +286,16 @@ namespace app_2253_demo_csharp
             this.chkVidOutOverlay.Text = "Overlay";
             this.chkVidOutOverlay.UseVisualStyleBackColor = true;
             this.chkVidOutOverlay.CheckedChanged += new System.EventHandler(this.chkVidOutOverlay_CheckedChanged);
+            // 
+            // btnOsdBmp
+            // 
+            this.btnOsdBmp.Location = new System.Drawing.Point(10, 67);
+            this.btnOsdBmp.Name = "btnOsdBmp";
+            this.btnOsdBmp.Size = new System.Drawing.Size(75, 23);
+            this.btnOsdBmp.TabIndex = 2;
+            this.btnOsdBmp.Text = "OSD Bmp";
+            this.btnOsdBmp.UseVisualStyleBackColor = true;
+            this.btnOsdBmp.Click += new System.EventHandler(this.btnOsdBmp_Click);
             // 
             // grpDecode
             // 
@@ -1685,6 +1697,7 @@ namespace app_2253_demo_csharp
         internal System.Windows.Forms.GroupBox grpVideoOutput;
         internal System.Windows.Forms.CheckBox chkVidOutPassthru;
         internal System.Windows.Forms.CheckBox chkVidOutOverlay;
+        internal System.Windows.Forms.Button btnOsdBmp;
         internal System.Windows.Forms.GroupBox grpDecode;
         internal System.Windows.Forms.GroupBox Control;
         internal System.Windows.Forms.TextBox tbDecodeFilename;

@@ -650,7 +650,7 @@ namespace app_2253_demo_csharp
             {
                 struc.update = 4;
                 struc.length = 1;
-                struc.id = (byte)i;
+                struc.id = (byte)(i + 1);
                 if (i == 3)
                 {
                     struc.update |= 1;
@@ -1966,7 +1966,7 @@ namespace app_2253_demo_csharp
 
         private void chkVidOutPassthru_CheckedChanged(object sender, EventArgs e)
         {
-            
+            Sensoray.S2253.SetPassthru(chkVidOutPassthru.Checked ? 1 : 0, 0);
         }
 
         private void button1_Click(object sender, EventArgs e)
