@@ -1825,7 +1825,7 @@ namespace app_2253_demo_csharp
 
             val = 0x4d42; /* BM */
             file.Write(BitConverter.GetBytes(val), 0, 2);
-            val = (compression * lines) / div + 54;
+            val = compression * lines + 54;
             file.Write(BitConverter.GetBytes(val), 0, 4);
             val = 0;
             file.Write(BitConverter.GetBytes(val), 0, 2);
@@ -1847,7 +1847,7 @@ namespace app_2253_demo_csharp
 
             val = 0;
             file.Write(BitConverter.GetBytes(val), 0, 4);
-            val = (compression * lines) / div;
+            val = compression * lines;
             file.Write(BitConverter.GetBytes(val), 0, 4);
             val = 2835;
             file.Write(BitConverter.GetBytes(val), 0, 4);

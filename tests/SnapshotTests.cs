@@ -32,6 +32,7 @@ namespace app_2253_demo_csharp.Tests
                 byte[] bmp = TakeOnPreview(demo, "UYVY", "320x240", "shot.bmp");
 
                 Assert.Equal(54 + 320 * 240 * 3, bmp.Length);
+                Assert.Equal(bmp.Length, BitConverter.ToInt32(bmp, 2));
                 Assert.Equal(54, BitConverter.ToInt32(bmp, 10));
                 Assert.Equal(320, BitConverter.ToInt32(bmp, 18));
                 Assert.Equal(240, BitConverter.ToInt32(bmp, 22));
@@ -51,6 +52,7 @@ namespace app_2253_demo_csharp.Tests
                 byte[] bmp = TakeOnPreview(demo, "Y800", "640x480", "shot.bmp");
 
                 Assert.Equal(1078 + 640 * 480, bmp.Length);
+                Assert.Equal(bmp.Length, BitConverter.ToInt32(bmp, 2));
                 Assert.Equal(640, BitConverter.ToInt32(bmp, 18));
                 Assert.Equal(480, BitConverter.ToInt32(bmp, 22));
                 Assert.Equal(8, BitConverter.ToInt16(bmp, 28));
