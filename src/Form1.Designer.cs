@@ -273,7 +273,6 @@ namespace app_2253_demo_csharp
             this.chkVidOutPassthru.TabIndex = 1;
             this.chkVidOutPassthru.Text = "Pass Thru";
             this.chkVidOutPassthru.UseVisualStyleBackColor = true;
-            this.chkVidOutPassthru.Visible = false;
             this.chkVidOutPassthru.CheckedChanged += new System.EventHandler(this.chkVidOutPassthru_CheckedChanged);
             // 
             // chkVidOutOverlay
@@ -289,7 +288,7 @@ namespace app_2253_demo_csharp
             // 
             // btnOsdBmp
             // 
-            this.btnOsdBmp.Location = new System.Drawing.Point(10, 67);
+            this.btnOsdBmp.Location = new System.Drawing.Point(10, 69);
             this.btnOsdBmp.Name = "btnOsdBmp";
             this.btnOsdBmp.Size = new System.Drawing.Size(75, 23);
             this.btnOsdBmp.TabIndex = 2;
