@@ -738,9 +738,10 @@ namespace Sensoray
         /// Seven colour bars across the columns, dimming from full at the top row to a quarter at
         /// the bottom row, so no row is black.
         /// </summary>
+        private static readonly int[] bars = { 0xFFFFFF, 0xFFFF00, 0x00FFFF, 0x00FF00, 0xFF00FF, 0xFF0000, 0x0000FF };
+
         private static void Pixel(int x, int y, int width, int height, out int r, out int g, out int b)
         {
-            int[] bars = { 0xFFFFFF, 0xFFFF00, 0x00FFFF, 0x00FF00, 0xFF00FF, 0xFF0000, 0x0000FF };
             int bar = bars[x * bars.Length / width];
             int scale = 256 - 192 * y / (height - 1);
             r = (bar >> 16) * scale / 256;
