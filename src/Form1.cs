@@ -1763,8 +1763,8 @@ namespace app_2253_demo_csharp
             pB = 0;
 
             // Each 4-byte group U,Y0,V,Y1 yields two pixels that share one chroma pair, written as
-            // 6 output bytes in R,G,B order. A 640-wide row is 320 groups: 1280 bytes in, 1920
-            // bytes out.
+            // 6 output bytes in B,G,R order, as a 24-bit BMP stores them. A 640-wide row is 320
+            // groups: 1280 bytes in, 1920 bytes out.
             for (i = 0; i < height; i++)
             {
                 for (j = 0; j < width * 2 - 1; j += 4)
@@ -1779,25 +1779,25 @@ namespace app_2253_demo_csharp
                     pV = inBuf[ib];
                     ib++;
 
-                    YUVtoRGPpixels((int)pY0, (int)pU, (int)pV, out pR, out pG, out pB);
+                    YUVtoRGPpixels((int)pY0, (int)pV, (int)pU, out pR, out pG, out pB);
 
-                    outBuf[ob] = pR;
+                    outBuf[ob] = pB;
                     ob++;
                     outBuf[ob] = pG;
                     ob++;
-                    outBuf[ob] = pB;
+                    outBuf[ob] = pR;
                     ob++;
 
                     pY1 = inBuf[ib];
                     ib++;
 
-                    YUVtoRGPpixels((int)pY1, (int)pU, (int)pV, out pR, out pG, out pB);
+                    YUVtoRGPpixels((int)pY1, (int)pV, (int)pU, out pR, out pG, out pB);
 
-                    outBuf[ob] = pR;
+                    outBuf[ob] = pB;
                     ob++;
                     outBuf[ob] = pG;
                     ob++;
-                    outBuf[ob] = pB;
+                    outBuf[ob] = pR;
                     ob++;
                 }
             }

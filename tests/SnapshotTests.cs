@@ -25,7 +25,7 @@ namespace app_2253_demo_csharp.Tests
         }
 
         [Fact]
-        public void UyvyGives24BitBmp_WithEveryRowConverted()
+        public void UyvyGives24BitBmp_WithEveryRowConvertedInItsColours()
         {
             using (Demo demo = new Demo())
             {
@@ -41,6 +41,17 @@ namespace app_2253_demo_csharp.Tests
                 int bottom = bmp.Skip(54).Take(320 * 3).Sum(b => b);
                 int top = bmp.Skip(bmp.Length - 320 * 3).Sum(b => b);
                 Assert.InRange(bottom, 1, top - 1);
+
+                // The top row holds the stand-in's seven bars at full strength.
+                Color[] bars = { Color.White, Color.Yellow, Color.Cyan, Color.Lime, Color.Magenta, Color.Red, Color.Blue };
+                using (Bitmap image = new Bitmap(demo.Form.tbSSFilenameA.Text))
+                {
+                    for (int k = 0; k < bars.Length; k++)
+                    {
+                        Color pixel = image.GetPixel((2 * k + 1) * 320 / 14, 0);
+                        Assert.InRange(Math.Abs(pixel.R - bars[k].R) + Math.Abs(pixel.G - bars[k].G) + Math.Abs(pixel.B - bars[k].B), 0, 6);
+                    }
+                }
             }
         }
 
