@@ -1302,7 +1302,7 @@ namespace app_2253_demo_csharp
                     {
                         if (lblDecodeStatus.InvokeRequired)
                         {
-                            lblDecodeStatus.BeginInvoke(labelHide, 2, 0);
+                            lblDecodeStatus.BeginInvoke(labelHide, 2, 1);
                         }
                         else
                         {
@@ -1313,7 +1313,7 @@ namespace app_2253_demo_csharp
                     {
                         if (lblDecodeStatus.InvokeRequired)
                         {
-                            lblDecodeStatus.BeginInvoke(labelHide, 2, 1);
+                            lblDecodeStatus.BeginInvoke(labelHide, 2, 0);
                         }
                         else
                         {
