@@ -173,6 +173,11 @@ namespace app_2253_demo_csharp
             {
                 if (MessageBox.Show("This file already exits. Overwrite?", "Confirm Overwrite", MessageBoxButtons.YesNo) == DialogResult.No)
                 {
+                    // Nothing started: free what btnStartA_Click locked, as the type allows it.
+                    rdbStreamA.Enabled = true;
+                    rdbRecordA.Enabled = true;
+                    rdbPreviewA.Enabled = true;
+                    chkSnapshotEnableA.Enabled = this.cmbTypeA.Text == "UYVY" || this.cmbTypeA.Text == "Y800" || this.cmbTypeA.Text == "MJPG";
                     return;
                 }
             }
