@@ -1986,8 +1986,9 @@ namespace app_2253_demo_csharp
             rect.bottom = draw.Height;
 
             Graphics g = Graphics.FromImage(draw);
+            Pen pen = new Pen(Color.Green, 5);
 
-            g.DrawLine(new Pen(Color.Green, 5), new Point(0, 0), new Point(50, 50));
+            g.DrawLine(pen, new Point(0, 0), new Point(50, 50));
 
             rectNorm.bottom = 0.9f;
             rectNorm.top = 0.1f;
@@ -2000,6 +2001,9 @@ namespace app_2253_demo_csharp
             Sensoray.S2253.DrawBitmap(pg, ref rect, ref rectNorm, 0.5f, 0, 0);
             // The device context is released only after DrawBitmap has used it.
             g.ReleaseHdc();
+            pen.Dispose();
+            g.Dispose();
+            draw.Dispose();
         }
 
         private void btnOsdBmp_Click(object sender, EventArgs e)
@@ -2022,6 +2026,7 @@ namespace app_2253_demo_csharp
 
                 raw_data = buf.ToArray();
             }
+            img.Dispose();
 
             GCHandle bmp = GCHandle.Alloc(raw_data, GCHandleType.Pinned);
             IntPtr ptr = (IntPtr)bmp.AddrOfPinnedObject();
