@@ -1137,11 +1137,11 @@ namespace app_2253_demo_csharp
             }
         }
 
-        public delegate void PrintTextDelegate(string strSomeString, int idx);
-        public delegate void UdateDIODelegate(int gpio);
+        public delegate void PrintTextDelegate(string strWork, int idx);
+        public delegate void UpdateDIODelegate(int gpio);
         public delegate void HideLabelDelegate(int idx, int bHide);
 
-        private void UdateDIO(int gpio)
+        private void UpdateDIO(int gpio)
         {
             cbGPIOin.Checked = gpio>0? true:false;
         }
@@ -1155,7 +1155,7 @@ namespace app_2253_demo_csharp
         {
             int loop = 0;
             PrintTextDelegate updateText = new PrintTextDelegate(printTextWork);
-            UdateDIODelegate updateDIO = new UdateDIODelegate(UdateDIO);
+            UpdateDIODelegate updateDIO = new UpdateDIODelegate(UpdateDIO);
             HideLabelDelegate labelHide = new HideLabelDelegate(hideLabel);
             int gpio = 0;
 
@@ -1728,7 +1728,7 @@ namespace app_2253_demo_csharp
             file.Close();
         }
         
-        private void YUVtoRGPpixels(int Y, int Cr, int Cb, out byte pR, out byte pG, out byte pB)
+        private void YUVtoRGBpixels(int Y, int Cr, int Cb, out byte pR, out byte pG, out byte pB)
         {
             int sY = Y - 16;
             int sCr = Cr - 128;
@@ -1784,7 +1784,7 @@ namespace app_2253_demo_csharp
                     pV = inBuf[ib];
                     ib++;
 
-                    YUVtoRGPpixels((int)pY0, (int)pV, (int)pU, out pR, out pG, out pB);
+                    YUVtoRGBpixels((int)pY0, (int)pV, (int)pU, out pR, out pG, out pB);
 
                     outBuf[ob] = pB;
                     ob++;
@@ -1796,7 +1796,7 @@ namespace app_2253_demo_csharp
                     pY1 = inBuf[ib];
                     ib++;
 
-                    YUVtoRGPpixels((int)pY1, (int)pV, (int)pU, out pR, out pG, out pB);
+                    YUVtoRGBpixels((int)pY1, (int)pV, (int)pU, out pR, out pG, out pB);
 
                     outBuf[ob] = pB;
                     ob++;
