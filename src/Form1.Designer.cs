@@ -27,7 +27,7 @@ namespace app_2253_demo_csharp
             this.chkVidOutOverlay = new System.Windows.Forms.CheckBox();
             this.btnOsdBmp = new System.Windows.Forms.Button();
             this.grpDecode = new System.Windows.Forms.GroupBox();
-            this.Control = new System.Windows.Forms.GroupBox();
+            this.grpDecodeControl = new System.Windows.Forms.GroupBox();
             this.tbDecodeFilename = new System.Windows.Forms.TextBox();
             this.btnDecodeBrowse = new System.Windows.Forms.Button();
             this.btnStopDecode = new System.Windows.Forms.Button();
@@ -36,7 +36,7 @@ namespace app_2253_demo_csharp
             this.lblDecodeStatus = new System.Windows.Forms.Label();
             this.cmbPreview = new System.Windows.Forms.ComboBox();
             this.grpVideoPreview = new System.Windows.Forms.GroupBox();
-            this.button1 = new System.Windows.Forms.Button();
+            this.btnTestDraw = new System.Windows.Forms.Button();
             this.chkLowLatency = new System.Windows.Forms.CheckBox();
             this.grpGain = new System.Windows.Forms.GroupBox();
             this.btnAudioPreviewStop = new System.Windows.Forms.Button();
@@ -148,7 +148,7 @@ namespace app_2253_demo_csharp
             ((System.ComponentModel.ISupportInitialize)(this.sldGain)).BeginInit();
             this.grpVideoOutput.SuspendLayout();
             this.grpDecode.SuspendLayout();
-            this.Control.SuspendLayout();
+            this.grpDecodeControl.SuspendLayout();
             this.grpDecodeStatus.SuspendLayout();
             this.grpVideoPreview.SuspendLayout();
             this.grpGain.SuspendLayout();
@@ -298,7 +298,7 @@ namespace app_2253_demo_csharp
             // 
             // grpDecode
             // 
-            this.grpDecode.Controls.Add(this.Control);
+            this.grpDecode.Controls.Add(this.grpDecodeControl);
             this.grpDecode.Controls.Add(this.grpDecodeStatus);
             this.grpDecode.Location = new System.Drawing.Point(15, 672);
             this.grpDecode.Name = "grpDecode";
@@ -307,18 +307,18 @@ namespace app_2253_demo_csharp
             this.grpDecode.TabStop = false;
             this.grpDecode.Text = "Decode";
             // 
-            // Control
+            // grpDecodeControl
             // 
-            this.Control.Controls.Add(this.tbDecodeFilename);
-            this.Control.Controls.Add(this.btnDecodeBrowse);
-            this.Control.Controls.Add(this.btnStopDecode);
-            this.Control.Controls.Add(this.btnStartDecode);
-            this.Control.Location = new System.Drawing.Point(6, 75);
-            this.Control.Name = "Control";
-            this.Control.Size = new System.Drawing.Size(740, 50);
-            this.Control.TabIndex = 1;
-            this.Control.TabStop = false;
-            this.Control.Text = "Control";
+            this.grpDecodeControl.Controls.Add(this.tbDecodeFilename);
+            this.grpDecodeControl.Controls.Add(this.btnDecodeBrowse);
+            this.grpDecodeControl.Controls.Add(this.btnStopDecode);
+            this.grpDecodeControl.Controls.Add(this.btnStartDecode);
+            this.grpDecodeControl.Location = new System.Drawing.Point(6, 75);
+            this.grpDecodeControl.Name = "grpDecodeControl";
+            this.grpDecodeControl.Size = new System.Drawing.Size(740, 50);
+            this.grpDecodeControl.TabIndex = 1;
+            this.grpDecodeControl.TabStop = false;
+            this.grpDecodeControl.Text = "Control";
             // 
             // tbDecodeFilename
             // 
@@ -395,7 +395,7 @@ namespace app_2253_demo_csharp
             // 
             // grpVideoPreview
             // 
-            this.grpVideoPreview.Controls.Add(this.button1);
+            this.grpVideoPreview.Controls.Add(this.btnTestDraw);
             this.grpVideoPreview.Controls.Add(this.cmbPreview);
             this.grpVideoPreview.Controls.Add(this.chkLowLatency);
             this.grpVideoPreview.Location = new System.Drawing.Point(519, 96);
@@ -405,15 +405,15 @@ namespace app_2253_demo_csharp
             this.grpVideoPreview.TabStop = false;
             this.grpVideoPreview.Text = "Video Preview";
             // 
-            // button1
+            // btnTestDraw
             // 
-            this.button1.Location = new System.Drawing.Point(11, 67);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(75, 23);
-            this.button1.TabIndex = 1;
-            this.button1.Text = "Test Draw";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.btnTestDraw.Location = new System.Drawing.Point(11, 67);
+            this.btnTestDraw.Name = "btnTestDraw";
+            this.btnTestDraw.Size = new System.Drawing.Size(75, 23);
+            this.btnTestDraw.TabIndex = 1;
+            this.btnTestDraw.Text = "Test Draw";
+            this.btnTestDraw.UseVisualStyleBackColor = true;
+            this.btnTestDraw.Click += new System.EventHandler(this.btnTestDraw_Click);
             // 
             // chkLowLatency
             // 
@@ -1637,8 +1637,8 @@ namespace app_2253_demo_csharp
             this.grpVideoOutput.ResumeLayout(false);
             this.grpVideoOutput.PerformLayout();
             this.grpDecode.ResumeLayout(false);
-            this.Control.ResumeLayout(false);
-            this.Control.PerformLayout();
+            this.grpDecodeControl.ResumeLayout(false);
+            this.grpDecodeControl.PerformLayout();
             this.grpDecodeStatus.ResumeLayout(false);
             this.grpDecodeStatus.PerformLayout();
             this.grpVideoPreview.ResumeLayout(false);
@@ -1698,7 +1698,7 @@ namespace app_2253_demo_csharp
         internal System.Windows.Forms.CheckBox chkVidOutOverlay;
         internal System.Windows.Forms.Button btnOsdBmp;
         internal System.Windows.Forms.GroupBox grpDecode;
-        internal System.Windows.Forms.GroupBox Control;
+        internal System.Windows.Forms.GroupBox grpDecodeControl;
         internal System.Windows.Forms.TextBox tbDecodeFilename;
         internal System.Windows.Forms.Button btnDecodeBrowse;
         internal System.Windows.Forms.Button btnStopDecode;
@@ -1812,7 +1812,7 @@ namespace app_2253_demo_csharp
         internal System.Windows.Forms.Button btnStopStreamB;
         internal System.Windows.Forms.GroupBox grpBxStreamB;
         internal System.Windows.Forms.OpenFileDialog OpenFileDialogA;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button btnTestDraw;
         private System.Windows.Forms.CheckBox chkGPS;
         private System.Windows.Forms.CheckBox chkAuto;
     }

@@ -1974,7 +1974,7 @@ namespace app_2253_demo_csharp
             Sensoray.S2253.SetPassthru(chkVidOutPassthru.Checked ? 1 : 0, 0);
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnTestDraw_Click(object sender, EventArgs e)
         {
             Bitmap draw = new Bitmap(100, 100);
             NORMALIZEDRECT rectNorm;

@@ -65,7 +65,7 @@ namespace app_2253_demo_csharp.Tests
         {
             using (Demo demo = new Demo())
             {
-                demo.Call("button1_Click");
+                demo.Call("btnTestDraw_Click");
 
                 Assert.Matches(@"SelectObject\(\d+, [1-9]\d*\)", demo.Told);
                 Assert.Contains(", 0, 0, 100, 100, 0.1, 0.1, 0.9, 0.9, 0.5, 0, 0)", demo.Told);
