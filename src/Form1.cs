@@ -279,7 +279,7 @@ namespace app_2253_demo_csharp
             {
                 // The Take button is enabled only for raw or MJPG types, and only if snapshots
                 // were enabled beforehand.
-                btnSnapshotA.Enabled = (chkSnapshotEnableA.Checked == true)? true:false;
+                btnSnapshotA.Enabled = chkSnapshotEnableA.Checked;
             }
             else
             {
@@ -384,7 +384,7 @@ namespace app_2253_demo_csharp
             }
             else
             {
-                chkAuto.Checked = val == 1? true:false;
+                chkAuto.Checked = val == 1;
             }
 
             if (nDev < 1)
@@ -660,7 +660,7 @@ namespace app_2253_demo_csharp
                 {
                     struc.update |= 1;
                 }
-                Sensoray.S2253.SetOverlay(ref struc, (IntPtr)0, 0);
+                Sensoray.S2253.SetOverlay(ref struc, IntPtr.Zero, 0);
             }
         }
 
@@ -1143,7 +1143,7 @@ namespace app_2253_demo_csharp
 
         private void UpdateDIO(int gpio)
         {
-            cbGPIOin.Checked = gpio>0? true:false;
+            cbGPIOin.Checked = gpio > 0;
         }
 
         /// <summary>
@@ -1351,7 +1351,7 @@ namespace app_2253_demo_csharp
                     }
                     else
                     {
-                        cbGPIOin.Checked = gpio > 0? true:false;
+                        cbGPIOin.Checked = gpio > 0;
                     }
                 }
                 // Overflow takes 2^31 passes, about 30 years at 450 ms. The unchecked wrap makes
@@ -1644,11 +1644,11 @@ namespace app_2253_demo_csharp
         {
             if (this.cbIDRB.Checked)
             {
-                Sensoray.S2253.SetIDR((int)1, 0, 1);
+                Sensoray.S2253.SetIDR(1, 0, 1);
             }
             else
             {
-                Sensoray.S2253.SetIDR((int)0, 0, 1);
+                Sensoray.S2253.SetIDR(0, 0, 1);
             }
         }
 
@@ -1784,7 +1784,7 @@ namespace app_2253_demo_csharp
                     pV = inBuf[ib];
                     ib++;
 
-                    YUVtoRGBpixels((int)pY0, (int)pV, (int)pU, out pR, out pG, out pB);
+                    YUVtoRGBpixels(pY0, pV, pU, out pR, out pG, out pB);
 
                     outBuf[ob] = pB;
                     ob++;
@@ -1796,7 +1796,7 @@ namespace app_2253_demo_csharp
                     pY1 = inBuf[ib];
                     ib++;
 
-                    YUVtoRGBpixels((int)pY1, (int)pV, (int)pU, out pR, out pG, out pB);
+                    YUVtoRGBpixels(pY1, pV, pU, out pR, out pG, out pB);
 
                     outBuf[ob] = pB;
                     ob++;
@@ -2014,7 +2014,7 @@ namespace app_2253_demo_csharp
 
             MemoryStream buf = new MemoryStream();
             ImageConverter conv = new ImageConverter();
-            Bitmap img = (Bitmap)Image.FromFile("Logo.bmp");
+            Image img = Image.FromFile("Logo.bmp");
 
             byte[] raw_data = new byte[0];
             using (buf)
@@ -2029,7 +2029,7 @@ namespace app_2253_demo_csharp
             img.Dispose();
 
             GCHandle bmp = GCHandle.Alloc(raw_data, GCHandleType.Pinned);
-            IntPtr ptr = (IntPtr)bmp.AddrOfPinnedObject();
+            IntPtr ptr = bmp.AddrOfPinnedObject();
             
             struc.bmp = ptr;
             struc.id = 1;
