@@ -363,7 +363,7 @@ namespace app_2253_demo_csharp
             uint serialnum = 0;
             int nFirmware = 0;
             DateTime ref_time = new DateTime(1970, 1, 1);
-            UInt32 diff_time = new UInt32();
+            uint diff_time;
             MID2253CLOCK struc;
             int val = 0;
 
@@ -2008,12 +2008,9 @@ namespace app_2253_demo_csharp
 
         private void btnOsdBmp_Click(object sender, EventArgs e)
         {
-            int retval = 0;
-            int busy = 0;
             MID2253_OSD_BMP struc = new MID2253_OSD_BMP();
 
             MemoryStream buf = new MemoryStream();
-            ImageConverter conv = new ImageConverter();
             Image img = Image.FromFile("Logo.bmp");
 
             byte[] raw_data = new byte[0];
@@ -2038,7 +2035,7 @@ namespace app_2253_demo_csharp
             struc.xoffset = 50;
             struc.yoffset = 50;
             
-            retval = Sensoray.S2253.SetOsd(ref struc, retval, busy);
+            Sensoray.S2253.SetOsd(ref struc, 0, 0);
             bmp.Free();
         }
 
