@@ -1665,7 +1665,7 @@ namespace app_2253_demo_csharp
 
             try
             {
-                file = File.Create(tbSSFilenameA.Text);
+                file = File.Create(filename);
             }
             catch (Exception E)
             {
@@ -1722,7 +1722,7 @@ namespace app_2253_demo_csharp
             // of 4, so 8-bit rows already meet BMP's 4-byte row alignment.
             for (i = height - 1; i >= 0; i--)
             {
-                file.Write(buffer, i * width, width);
+                file.Write(image, i * width, width);
             }
 
             file.Close();
@@ -1813,14 +1813,13 @@ namespace app_2253_demo_csharp
             FileStream file;
             int val;
             int i;
-            // compression is the byte count of one RGB row, 3*width, so div is always 3.
-            int compression = width * 3;
-            int lines = height;
-            int div = compression / width;
+            // rowSize is the byte count of one RGB row, 3*width, so bytesPerPixel is always 3.
+            int rowSize = width * 3;
+            int bytesPerPixel = rowSize / width;
 
             try
             {
-                file = File.Create(tbSSFilenameA.Text);
+                file = File.Create(filename);
             }
             catch (Exception E)
             {
@@ -1830,7 +1829,7 @@ namespace app_2253_demo_csharp
 
             val = 0x4d42; /* BM */
             file.Write(BitConverter.GetBytes(val), 0, 2);
-            val = compression * lines + 54;
+            val = rowSize * height + 54;
             file.Write(BitConverter.GetBytes(val), 0, 4);
             val = 0;
             file.Write(BitConverter.GetBytes(val), 0, 2);
@@ -1846,13 +1845,13 @@ namespace app_2253_demo_csharp
             
             val = 1;
             file.Write(BitConverter.GetBytes(val), 0, 2);
-            // div of 3 gives 24 bits per pixel.
-            val = div * 8; 
+            // bytesPerPixel of 3 gives 24 bits per pixel.
+            val = bytesPerPixel * 8; 
             file.Write(BitConverter.GetBytes(val), 0, 2);
 
             val = 0;
             file.Write(BitConverter.GetBytes(val), 0, 4);
-            val = compression * lines;
+            val = rowSize * height;
             file.Write(BitConverter.GetBytes(val), 0, 4);
             val = 2835;
             file.Write(BitConverter.GetBytes(val), 0, 4);
@@ -1865,7 +1864,7 @@ namespace app_2253_demo_csharp
             // listed width (1920 for 640), so no padding is needed.
             for (i = height - 1; i >= 0; i--)
             {
-                file.Write(image, i * compression, compression);
+                file.Write(image, i * rowSize, rowSize);
             }
 
             file.Close();
