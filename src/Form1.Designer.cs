@@ -1341,7 +1341,7 @@ namespace app_2253_demo_csharp
             this.chkSnapshotEnableA.TabIndex = 0;
             this.chkSnapshotEnableA.Text = "Enable";
             this.chkSnapshotEnableA.UseVisualStyleBackColor = true;
-            this.chkSnapshotEnableA.CheckedChanged += new System.EventHandler(this.cbSnapshotEnableA_CheckedChanged);
+            this.chkSnapshotEnableA.CheckedChanged += new System.EventHandler(this.chkSnapshotEnableA_CheckedChanged);
             // 
             // RadioButtonPAL
             // 

@@ -1560,7 +1560,7 @@ namespace app_2253_demo_csharp
         /// Also raised when code sets Checked, so those assignments switch device snapshots as
         /// well.
         /// </summary>
-        private void cbSnapshotEnableA_CheckedChanged(object sender, EventArgs e)
+        private void chkSnapshotEnableA_CheckedChanged(object sender, EventArgs e)
         {
             Sensoray.S2253.EnableSnapshot(chkSnapshotEnableA.Checked ? 1 : 0, 0, 0);
         }
